@@ -1,6 +1,3 @@
-using MatchManager_ = global::MatchManager;
-using AtOManager_ = global::AtOManager;
-
 namespace Cyro
 {
     /// <summary>
@@ -8,32 +5,32 @@ namespace Cyro
     /// </summary>
     internal static class AtOCompat
     {
-        public static bool CharacterHaveItem(this AtOManager_ m, string subclassId, string itemId)
+        public static bool CharacterHaveItem(this AtOManager m, string subclassId, string itemId)
         {
             return m.team.CharacterHaveItem(subclassId, itemId);
         }
 
-        public static bool CharacterHavePerk(this AtOManager_ m, string subclassId, string perkId)
+        public static bool CharacterHavePerk(this AtOManager m, string subclassId, string perkId)
         {
             return m.team.CharacterHavePerk(subclassId, perkId);
         }
 
-        public static bool CharacterHaveTrait(this AtOManager_ m, string subclassId, string traitId)
+        public static bool CharacterHaveTrait(this AtOManager m, string subclassId, string traitId)
         {
             return m.team.CharacterHaveTrait(subclassId, traitId);
         }
 
-        public static bool TeamHaveItem(this AtOManager_ m, string itemId, int slot = -1, bool checkRareToo = false)
+        public static bool TeamHaveItem(this AtOManager m, string itemId, int slot = -1, bool checkRareToo = false)
         {
             return m.team.TeamHaveItem(itemId, slot, checkRareToo);
         }
 
-        public static bool TeamHavePerk(this AtOManager_ m, string perkId)
+        public static bool TeamHavePerk(this AtOManager m, string perkId)
         {
             return m.team.TeamHavePerk(perkId);
         }
 
-        public static bool TeamHaveTrait(this AtOManager_ m, string traitId)
+        public static bool TeamHaveTrait(this AtOManager m, string traitId)
         {
             return m.team.TeamHaveTrait(traitId);
         }
@@ -42,7 +39,7 @@ namespace Cyro
         /// Mutates and returns the same ac. A slot already holding dt is reused before any empty
         /// (None) slot is claimed, so one type never takes two slots.
         /// </summary>
-        public static AuraCurseData GlobalAuraCurseModifyResist(this AtOManager_ m, AuraCurseData ac, Enums.DamageType dt, int value, float perStack)
+        public static AuraCurseData GlobalAuraCurseModifyResist(this AtOManager m, AuraCurseData ac, Enums.DamageType dt, int value, float perStack)
         {
             if (ac.ResistModified == dt)
             {
@@ -84,12 +81,12 @@ namespace Cyro
             return ac;
         }
 
-        public static int GetRandomIntRange(this MatchManager_ m, int min, int max, string type = "default", string seed = "")
+        public static int GetRandomIntRange(this MatchManager m, int min, int max, string type = "default", string seed = "")
         {
             return m.Random.GetRandomIntRange(min, max, type, seed);
         }
 
-        public static System.Collections.Generic.List<string> GetHeroHand(this MatchManager_ m, int hero)
+        public static System.Collections.Generic.List<string> GetHeroHand(this MatchManager m, int hero)
         {
             System.Collections.Generic.List<string> list = new System.Collections.Generic.List<string>();
             // Null team or an out-of-range index gives an empty list, never an exception.
